@@ -11,13 +11,13 @@ namespace NationalBasketballAssociationTools
 
         /// <summary>
         /// Reads the standings page and fills an East list and a West list with one object per team
-        /// row.
+        /// row, and returns both, East first.
         /// </summary>
-        public static void GetRanking()
+        public static (List<NbaDongXIbu> dongbu, List<NbaDongXIbu> xibu) GetRanking()
         {
             Dictionary<string, string> d = new Dictionary<string, string>();
             #region
-            string url = "https://nba.hupu.com/standings";
+            string url = Tools.TeamsURL.Site + "/standings";
             string HtmlCode = Tools.GaoJiHttpTool.DoRequest_TB(url, "", "http://nba.hupu.com/", "/stats/teams", "http://nba.hupu.com/", "UTF-8", d, "GET",
               "application/x-www-form-urlencoded", "gzip, deflate");
 
@@ -88,6 +88,7 @@ namespace NationalBasketballAssociationTools
                 xibu.Add(table2);
             }
             #endregion     
+            return (dongbu, xibu);
         }
     }
 }
