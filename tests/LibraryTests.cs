@@ -40,14 +40,12 @@ namespace NationalBasketballAssociationTools.Tests
 
             Assert.Equal(15, standings.dongbu.Count);
             Assert.Equal(15, standings.xibu.Count);
-            var east = standings.dongbu[1];
+            string[] Row(Model.NbaDongXIbu t) => new[] { t.paiming, t.teamname, t.shenchang, t.baichang, t.shenglv, t.shengchangcha,
+                t.zhuchang, t.kechang, t.saiqu, t.dongxibu, t.defen, t.shifen, t.jinshen, t.lianxu };
             Assert.Equal(new[] { "2", "76人", "55", "27", "67.1%", "4", "29-12", "26-15", "11-5", "35-17", "115.0", "110.7", "4.3", "连负1" },
-                new[] { east.paiming, east.teamname, east.shenchang, east.baichang, east.shenglv, east.shengchangcha, east.zhuchang, east.kechang,
-                    east.saiqu, east.dongxibu, east.defen, east.shifen, east.jinshen, east.lianxu });
-            var west = standings.xibu[13];
+                Row(standings.dongbu[1]));
             Assert.Equal(new[] { "14", "湖人", "22", "60", "26.8%", "38", "12-29", "10-31", "3-13", "14-38", "110.0", "115.5", "-5.5", "连胜6" },
-                new[] { west.paiming, west.teamname, west.shenchang, west.baichang, west.shenglv, west.shengchangcha, west.zhuchang, west.kechang,
-                    west.saiqu, west.dongxibu, west.defen, west.shifen, west.jinshen, west.lianxu });
+                Row(standings.xibu[13]));
         }
 
         [Theory]
