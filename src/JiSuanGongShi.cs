@@ -129,17 +129,17 @@ namespace NationalBasketballAssociationTools
                 #endregion
                 #region 客场分数
                 //主队
-                decimal z_mzlz_degg=Convert.ToDecimal(z_pjcsz) * z_pjmzlz * 2;
+                decimal z_mzlz_degg=z_pjcsz * z_pjmzlz * 2;
                 // Three-point makes times 3. For example, 30 attempts at 0.35 gives 31.5 points.
-                decimal z_s_3mzlz = Convert.ToDecimal(z_pj3fcsz) * z_pj3fmzlz * 3;
+                decimal z_s_3mzlz = z_pj3fcsz * z_pj3fmzlz * 3;
                 // Free throws count 1 point each, so made free throws equal the points they add.
-                decimal z_fqcsz = Convert.ToDecimal(z_pjfqcsz) * z_pjfqmczl;
+                decimal z_fqcsz = z_pjfqcsz * z_pjfqmczl;
                 // The other team's steals are charged against this team at 2 points each. The two
                 // teams' steals and fouls are crossed this way in both halves.
-                decimal z_qd = Convert.ToDecimal(k_pjqdn) * 2;
+                decimal z_qd = k_pjqdn * 2;
                 // The other team's fouls reduce this total by a quarter, scaled by this team's
                 // free-throw rate. For example, 20 fouls / 4 × 0.75 = 3.75 points.
-                decimal z_cf = Convert.ToDecimal(k_pjcfn) / 4 * z_pjfqmczl;
+                decimal z_cf = k_pjcfn / 4 * z_pjfqmczl;
                 // Expected points = two-point term + three-point term + free throws − opponent
                 // steals − foul term.
                 decimal z_yds = z_mzlz_degg + z_s_3mzlz + z_fqcsz - z_qd - z_cf;
@@ -150,13 +150,13 @@ namespace NationalBasketballAssociationTools
                 #endregion
                 #region 主场分数
                 //客队
-                decimal k_mzlz_degg = Convert.ToDecimal(k_pjcsz) * k_pjmzlz * 2;
+                decimal k_mzlz_degg = k_pjcsz * k_pjmzlz * 2;
                 // The same formula is used for the second team, with the first team's steals and
                 // fouls crossed in.
-                decimal k_s_3mzlz = Convert.ToDecimal(k_pj3fcsz) * k_pj3fmzlz * 3;
-                decimal k_fqcsz = Convert.ToDecimal(k_pjfqcsz) * k_pjfqmczl;
-                decimal k_qd = Convert.ToDecimal(z_pjqdn) * 2;
-                decimal k_cf = Convert.ToDecimal(z_pjcfn) / 4 * k_pjfqmczl;
+                decimal k_s_3mzlz = k_pj3fcsz * k_pj3fmzlz * 3;
+                decimal k_fqcsz = k_pjfqcsz * k_pjfqmczl;
+                decimal k_qd = z_pjqdn * 2;
+                decimal k_cf = z_pjcfn / 4 * k_pjfqmczl;
                 decimal k_yds = k_mzlz_degg + k_s_3mzlz + k_fqcsz - k_qd - k_cf;
                 #endregion
                 // The second team's total is lowered by 5%. For example, 100 becomes 95.0.
@@ -280,22 +280,22 @@ namespace NationalBasketballAssociationTools
                 #endregion
                 #region 客场分数
                 //主队
-                decimal z_mzlz_degg = Convert.ToDecimal(z_pjcsz) * z_pjmzlz * 2;
-                decimal z_s_3mzlz = Convert.ToDecimal(z_pj3fcsz) * z_pj3fmzlz * 3;
-                decimal z_fqcsz = Convert.ToDecimal(z_pjfqcsz) * z_pjfqmczl;
-                decimal z_qd = Convert.ToDecimal(k_pjqdn) * 2;
-                decimal z_cf = Convert.ToDecimal(k_pjcfn) / 4 * z_pjfqmczl;
+                decimal z_mzlz_degg = z_pjcsz * z_pjmzlz * 2;
+                decimal z_s_3mzlz = z_pj3fcsz * z_pj3fmzlz * 3;
+                decimal z_fqcsz = z_pjfqcsz * z_pjfqmczl;
+                decimal z_qd = k_pjqdn * 2;
+                decimal z_cf = k_pjcfn / 4 * z_pjfqmczl;
                 decimal z_yds = z_mzlz_degg + z_s_3mzlz + z_fqcsz - z_qd - z_cf;
                 // No adjustment is applied here, unlike the division by 0.95 in JiSuanYouShi.
                 decimal z_ydsz = z_yds ;
                 #endregion
                 #region 主场分数
                 //客队
-                decimal k_mzlz_degg = Convert.ToDecimal(k_pjcsz) * k_pjmzlz * 2;
-                decimal k_s_3mzlz = Convert.ToDecimal(k_pj3fcsz) * k_pj3fmzlz * 3;
-                decimal k_fqcsz = Convert.ToDecimal(k_pjfqcsz) * k_pjfqmczl;
-                decimal k_qd = Convert.ToDecimal(z_pjqdn) * 2;
-                decimal k_cf = Convert.ToDecimal(z_pjcfn) / 4 * k_pjfqmczl;
+                decimal k_mzlz_degg = k_pjcsz * k_pjmzlz * 2;
+                decimal k_s_3mzlz = k_pj3fcsz * k_pj3fmzlz * 3;
+                decimal k_fqcsz = k_pjfqcsz * k_pjfqmczl;
+                decimal k_qd = z_pjqdn * 2;
+                decimal k_cf = z_pjcfn / 4 * k_pjfqmczl;
                 decimal k_yds = k_mzlz_degg + k_s_3mzlz + k_fqcsz - k_qd - k_cf;
                 #endregion
                 Model.SubjectiveAndObjectiveData WJZZS = new Model.SubjectiveAndObjectiveData()
