@@ -35,7 +35,6 @@ namespace NationalBasketballAssociationTools
 
                 // This empty dictionary is passed to both requests below.
                 Dictionary<string, string> d = new Dictionary<string, string>();
-                List<Team> ShuJu = new List<Team>();
                 // The first argument (teamsnamez) is fetched first and fills every z_ value. The
                 // second argument fills every k_ value.
                 string url = Tools.TeamsURL.TeamsKey(teamsnamez);
@@ -67,7 +66,6 @@ namespace NationalBasketballAssociationTools
                     AverageCap = Convert.ToDecimal(Tools.HTMLTools.Between(VT, "平均盖帽：", "次")),
                     AverageFoul = Convert.ToDecimal(Tools.HTMLTools.Between(VT, "平均犯规：", "次"))
                 };
-                ShuJu.Add(VatsusModel);
                 decimal z_pjcsz = VatsusModel.AverageShot;//主队平均出手数
                 // The page gives percentages, so dividing by 100 turns them into fractions. For
                 // example, 45.6 becomes 0.456 and the shot count times this gives made field
@@ -112,9 +110,6 @@ namespace NationalBasketballAssociationTools
                     AverageCap = Convert.ToDecimal(Tools.HTMLTools.Between(VT2, "平均盖帽：", "次")),
                     AverageFoul = Convert.ToDecimal(Tools.HTMLTools.Between(VT2, "平均犯规：", "次"))
                 };
-                // Both models are added to ShuJu but only the locals copied out of them feed the
-                // formula.
-                ShuJu.Add(HostModel);
 
                 decimal k_pjcsz = HostModel.AverageShot;//客队平均出手数
                 decimal k_pjmzlz = HostModel.AverageHit / 100;//客队平均命中率
@@ -143,10 +138,9 @@ namespace NationalBasketballAssociationTools
                 // Expected points = two-point term + three-point term + free throws − opponent
                 // steals − foul term.
                 decimal z_yds = z_mzlz_degg + z_s_3mzlz + z_fqcsz - z_qd - z_cf;
-                decimal z_ydsz = z_yds;
                 // The first team's total is raised by dividing by 0.95. For example, 100 becomes
                 // about 105.26 and shows as 105.3.
-                z_ydsz = z_ydsz / 0.95m;
+                decimal z_ydsz = z_yds / 0.95m;
                 #endregion
                 #region 主场分数
                 //客队
@@ -200,7 +194,6 @@ namespace NationalBasketballAssociationTools
                 #region
 
                 Dictionary<string, string> d = new Dictionary<string, string>();
-                List<Team> ShuJu = new List<Team>();
                 string url = Tools.TeamsURL.TeamsKey(teamsnamez);
                 string VT = Tools.GaoJiHttpTool.DoRequest_TB(url, "", "http://nba.hupu.com/", "/stats/teams", "http://nba.hupu.com/", "UTF-8", d, "GET",
               "application/x-www-form-urlencoded", "gzip, deflate");
@@ -227,7 +220,6 @@ namespace NationalBasketballAssociationTools
                     AverageCap = Convert.ToDecimal(Tools.HTMLTools.Between(VT, "平均盖帽：", "次")),
                     AverageFoul = Convert.ToDecimal(Tools.HTMLTools.Between(VT, "平均犯规：", "次"))
                 };
-                ShuJu.Add(VatsusModel);
                 decimal z_pjcsz = VatsusModel.AverageShot;//主队平均出手数
                 decimal z_pjmzlz = VatsusModel.AverageHit / 100;//主队平均命中率
                 decimal z_pj3fcsz = VatsusModel.AverageOf3Points;//主队平均3分出手数
@@ -265,7 +257,6 @@ namespace NationalBasketballAssociationTools
                     AverageCap = Convert.ToDecimal(Tools.HTMLTools.Between(VT2, "平均盖帽：", "次")),
                     AverageFoul = Convert.ToDecimal(Tools.HTMLTools.Between(VT2, "平均犯规：", "次"))
                 };
-                ShuJu.Add(HostModel);
 
                 decimal k_pjcsz = HostModel.AverageShot;//客队平均出手数
                 decimal k_pjmzlz = HostModel.AverageHit / 100;//客队平均命中率
@@ -287,7 +278,6 @@ namespace NationalBasketballAssociationTools
                 decimal z_cf = k_pjcfn / 4 * z_pjfqmczl;
                 decimal z_yds = z_mzlz_degg + z_s_3mzlz + z_fqcsz - z_qd - z_cf;
                 // No adjustment is applied here, unlike the division by 0.95 in JiSuanYouShi.
-                decimal z_ydsz = z_yds ;
                 #endregion
                 #region 主场分数
                 //客队
@@ -301,7 +291,7 @@ namespace NationalBasketballAssociationTools
                 Model.SubjectiveAndObjectiveData WJZZS = new Model.SubjectiveAndObjectiveData()
                 {
                     //主场
-                    ZhuChang = "Z" + Math.Round(z_ydsz, 1).ToString() + "Z",
+                    ZhuChang = "Z" + Math.Round(z_yds, 1).ToString() + "Z",
                     //客场
                     KeChang = "K" + Math.Round(k_yds, 1).ToString() + "K"
                 };
@@ -332,7 +322,6 @@ namespace NationalBasketballAssociationTools
                 #region
 
                 Dictionary<string, string> d = new Dictionary<string, string>();
-                List<Team> ShuJu = new List<Team>();
                 string url = Tools.TeamsURL.TeamsKey(teamsnamez);
                 string VT = Tools.GaoJiHttpTool.DoRequest_TB(url, "", "http://nba.hupu.com/", "/stats/teams", "http://nba.hupu.com/", "UTF-8", d, "GET",
               "application/x-www-form-urlencoded", "gzip, deflate");
