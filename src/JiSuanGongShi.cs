@@ -43,7 +43,7 @@ namespace NationalBasketballAssociationTools
                 // Each field is cut from the raw page text between a label and its unit or closing
                 // tag. Convert.ToDecimal parses with the current culture and throws on text that
                 // is not a number, so a changed page layout fails here rather than later.
-                Team VatsusModel = new Team()
+                Team VisitorModel = new Team()
                 {
                     //主队
                     Average = Convert.ToDecimal(Tools.HTMLTools.Between(VT, "场均得分", "</b>").Replace("</span>", "").Replace("<span class=\"b\">", "").Replace("<b>", "").Trim()),
@@ -66,19 +66,19 @@ namespace NationalBasketballAssociationTools
                     AverageCap = Convert.ToDecimal(Tools.HTMLTools.Between(VT, "平均盖帽：", "次")),
                     AverageFoul = Convert.ToDecimal(Tools.HTMLTools.Between(VT, "平均犯规：", "次"))
                 };
-                decimal z_pjcsz = VatsusModel.AverageShot;//主队平均出手数
+                decimal z_pjcsz = VisitorModel.AverageShot;//主队平均出手数
                 // The page gives percentages, so dividing by 100 turns them into fractions. For
                 // example, 45.6 becomes 0.456 and the shot count times this gives made field
                 // goals.
-                decimal z_pjmzlz = VatsusModel.AverageHit/100;//主队平均命中率
-                decimal z_pj3fcsz = VatsusModel.AverageOf3Points;//主队平均3分出手数
-                decimal z_pj3fmzlz = VatsusModel.Average3PointsHit/100;//主队平均3分命中率
-                decimal z_pjfqcsz = VatsusModel.AverageFreeThrow;//主队平均罚球出手数
+                decimal z_pjmzlz = VisitorModel.AverageHit/100;//主队平均命中率
+                decimal z_pj3fcsz = VisitorModel.AverageOf3Points;//主队平均3分出手数
+                decimal z_pj3fmzlz = VisitorModel.Average3PointsHit/100;//主队平均3分命中率
+                decimal z_pjfqcsz = VisitorModel.AverageFreeThrow;//主队平均罚球出手数
                 // The free-throw rate is used twice: for made free throws, and to scale the foul
                 // term below.
-                decimal z_pjfqmczl = VatsusModel.AverageFreeThrowPercentage / 100;
-                decimal z_pjqdn = VatsusModel.AverageSteals;//主队平均抢断
-                decimal z_pjcfn = VatsusModel.AverageFoul;//主队平均犯规
+                decimal z_pjfqmczl = VisitorModel.AverageFreeThrowPercentage / 100;
+                decimal z_pjqdn = VisitorModel.AverageSteals;//主队平均抢断
+                decimal z_pjcfn = VisitorModel.AverageFoul;//主队平均犯规
 
                 #endregion
                 #region 客队算法
@@ -197,7 +197,7 @@ namespace NationalBasketballAssociationTools
                 string url = Tools.TeamsURL.TeamsKey(teamsnamez);
                 string VT = Tools.GaoJiHttpTool.DoRequest_TB(url, "", "http://nba.hupu.com/", "/stats/teams", "http://nba.hupu.com/", "UTF-8", d, "GET",
               "application/x-www-form-urlencoded", "gzip, deflate");
-                Team VatsusModel = new Team()
+                Team VisitorModel = new Team()
                 {
                     //主队
                     Average = Convert.ToDecimal(Tools.HTMLTools.Between(VT, "场均得分", "</b>").Replace("</span>", "").Replace("<span class=\"b\">", "").Replace("<b>", "").Trim()),
@@ -220,14 +220,14 @@ namespace NationalBasketballAssociationTools
                     AverageCap = Convert.ToDecimal(Tools.HTMLTools.Between(VT, "平均盖帽：", "次")),
                     AverageFoul = Convert.ToDecimal(Tools.HTMLTools.Between(VT, "平均犯规：", "次"))
                 };
-                decimal z_pjcsz = VatsusModel.AverageShot;//主队平均出手数
-                decimal z_pjmzlz = VatsusModel.AverageHit / 100;//主队平均命中率
-                decimal z_pj3fcsz = VatsusModel.AverageOf3Points;//主队平均3分出手数
-                decimal z_pj3fmzlz = VatsusModel.Average3PointsHit / 100;//主队平均3分命中率
-                decimal z_pjfqcsz = VatsusModel.AverageFreeThrow;//主队平均罚球出手数
-                decimal z_pjfqmczl = VatsusModel.AverageFreeThrowPercentage / 100;
-                decimal z_pjqdn = VatsusModel.AverageSteals;//主队平均抢断
-                decimal z_pjcfn = VatsusModel.AverageFoul;//主队平均犯规
+                decimal z_pjcsz = VisitorModel.AverageShot;//主队平均出手数
+                decimal z_pjmzlz = VisitorModel.AverageHit / 100;//主队平均命中率
+                decimal z_pj3fcsz = VisitorModel.AverageOf3Points;//主队平均3分出手数
+                decimal z_pj3fmzlz = VisitorModel.Average3PointsHit / 100;//主队平均3分命中率
+                decimal z_pjfqcsz = VisitorModel.AverageFreeThrow;//主队平均罚球出手数
+                decimal z_pjfqmczl = VisitorModel.AverageFreeThrowPercentage / 100;
+                decimal z_pjqdn = VisitorModel.AverageSteals;//主队平均抢断
+                decimal z_pjcfn = VisitorModel.AverageFoul;//主队平均犯规
 
                 #endregion
                 #region 客队算法
@@ -336,37 +336,37 @@ namespace NationalBasketballAssociationTools
 
                 #endregion
                 #region 二次判断
-                // flght set to true means the first team is named. The three checks below cover
+                // flag set to true means the first team is named. The three checks below cover
                 // greater, less and equal, so exactly one of them sets the values.
                 string sc = "";
                 decimal sffchaz = 0;
 
-                bool flght = false;
+                bool flag = false;
                 if (z_pjdefen > k_pjdefen)
                 {
                     // The margin is always reported as a positive difference. For example, 110.5
                     // against 108.2 gives 2.3.
                     sffchaz = z_pjdefen - k_pjdefen;
-                    flght = true;
+                    flag = true;
                 }
                 if (k_pjdefen > z_pjdefen)
                 {
                     sffchaz = k_pjdefen - z_pjdefen;
-                    flght = false;
+                    flag = false;
                 }
                 // On a tie, the first team is named and the margin is reported as 1, not 0.
                 if (k_pjdefen ==z_pjdefen)
                 {
-                    flght = true;
+                    flag = true;
                     sffchaz = 1;
                 }
-                if (flght)
+                if (flag)
                 {
                     // The result format is "<1>team name</1><2>margin</2>". The name is the
                     // possibly rewritten key, so a tie or win for "76人" shows "七十六人".
                     sc = "<1>" + teamsnamez + "</1><2>" + sffchaz + "</2>";
                 }
-                if (!flght)
+                if (!flag)
                 {
                     sc ="<1>"+ teamsnamek + "</1><2>" + sffchaz + "</2>";
                 }
